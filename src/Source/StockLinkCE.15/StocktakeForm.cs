@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
+using SalesOrdersCE;
 
 namespace StockLinkCE
 {
