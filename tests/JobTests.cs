@@ -13,37 +13,48 @@ namespace StockLinkCE.Tests
         [Fact]
         public void CountFindsTheBarcodeAndCountsItIntoTheUserFile()
         {
-            using (new TestFolder())
+            TextReader StdIn = Console.In;
+            Console.SetIn(new StringReader("T\n"));
+            try
             {
-                PLUFile PLU = new PLUFile(TestFolder.PLUFilename);
-                Assert.True(PLU.Open());
-                UserFile User = new UserFile(@"\Backup\BLData\StockLink_Count1_T.txt");
-                Assert.True(User.Open());
+                using (new TestFolder())
+                {
+                    // Load opens FormSelectUserFile, which takes the line as the scanned identifier
+                    FormStocktake Stocktake = new FormStocktake(new BLCommon.BLLaserScanner(), Defines.Func.StocktakeP);
+                    Stocktake.Show();
+                    Application.DoEvents();
 
-                // as FormStocktake.ProcessBarcode and ProcessQuantity do it
-                Assert.True(PLU.SearchForBarcode(PLU.ManipulateBarcode(" 222 ", "Unknown")));
-                Assert.Equal("Bravo one", PLU.GetDescString());
-                User.CreateNewRecord(PLU.PDTNumber, PLU.CurrPLURec.Barcode, PLU.CurrPLURec.ItemCode, "", PLU.CurrPLURec.Serialised, 2);
-                Assert.True(PLU.BinSearchForBarcodeItemCode("222", "B-2"));
-                User.CreateNewRecord(PLU.PDTNumber, PLU.CurrPLURec.Barcode, PLU.CurrPLURec.ItemCode, "SN1", PLU.CurrPLURec.Serialised, 3);
-                Assert.True(PLU.SearchForBarcode("333"));
-                User.CreateNewRecord(PLU.PDTNumber, PLU.CurrPLURec.Barcode, PLU.CurrPLURec.ItemCode, "", PLU.CurrPLURec.Serialised, 1);
+                    TestFolder.Find<TextBox>(Stocktake, "textBoxBarcode").Text = "111";
+                    TestFolder.Call(Stocktake, "textBoxBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+                    TestFolder.Find<TextBox>(Stocktake, "textBoxQty").Text = "2.5";
+                    TestFolder.Call(Stocktake, "textBoxQty_KeyDown", new KeyEventArgs(Keys.Return));
+                    Stocktake.Close();
 
-                Assert.True(User.ReadLastRecord());
-                Assert.Equal(1, User.CurrUserRec.PDTNumber);
-                Assert.Equal("333", User.CurrUserRec.Barcode);
-                Assert.Equal("C-1", User.CurrUserRec.ItemCode);
+                    UserFile User = new UserFile(@"\Backup\BLData\StockLink_Count1_T.txt");
+                    Assert.True(User.Open());
+                    Assert.Equal(1, User.RecordCount);
+                    Assert.True(User.ReadLastRecord());
+                    Assert.Equal(1, User.CurrUserRec.PDTNumber);
+                    Assert.Equal("111", User.CurrUserRec.Barcode);
+                    Assert.Equal("A-1", User.CurrUserRec.ItemCode);
+                    Assert.Equal(2.5, User.CurrUserRec.Quantity);
 
-                bool OnFile;
-                Assert.Equal("5.000", User.GetTotalItemQtyByBarcodeString(true, "222", out OnFile));
-                Assert.Equal("2.000", User.GetTotalItemQtyByItemCodeString(true, "B-1", out OnFile));
-                Assert.Equal("3.000", User.GetTotalItemQtyByBarcodeItemCodeString(true, "222", "B-2", out OnFile));
-                Assert.True(OnFile);
-                User.GetTotalItemQtyByBarcodeString(true, "444", out OnFile);
-                Assert.False(OnFile);
-
-                User.Close();
-                PLU.Close();
+                    // the totals the screen shows, by barcode, item code or both
+                    User.CreateNewRecord(1, "222", "B-1", "", false, 2);
+                    User.CreateNewRecord(1, "222", "B-2", "SN1", true, 3);
+                    bool OnFile;
+                    Assert.Equal("5.000", User.GetTotalItemQtyByBarcodeString(true, "222", out OnFile));
+                    Assert.Equal("2.000", User.GetTotalItemQtyByItemCodeString(true, "B-1", out OnFile));
+                    Assert.Equal("3.000", User.GetTotalItemQtyByBarcodeItemCodeString(true, "222", "B-2", out OnFile));
+                    Assert.True(OnFile);
+                    User.GetTotalItemQtyByBarcodeString(true, "444", out OnFile);
+                    Assert.False(OnFile);
+                    User.Close();
+                }
+            }
+            finally
+            {
+                Console.SetIn(StdIn);
             }
         }
 
