@@ -135,6 +135,7 @@ public class DeviceSpecific
         // Exe application file name.
         pMcf.StartInfo.FileName = "\\Windows\\CTLPNL.exe";
         pMcf.Start();
+        pMcf.Dispose();
 	}
 
 	public static int GetBatteryLevelPercent()
@@ -363,6 +364,7 @@ public class DeviceSpecific
         // Exe application file name.
         pWiFi.StartInfo.FileName = "\\Windows\\SCU.exe";
         pWiFi.Start();
+        pWiFi.Dispose();
 	}
 
     public static void  WarmBoot()

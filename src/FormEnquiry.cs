@@ -515,6 +515,12 @@ namespace StockLinkCE
 
     private void BtnChangeQty_Click(object sender, System.EventArgs e)
     {
+      if ((EnqPLUFile.CurrPLURec.Serialised == true) || (EnqUserFile.CurrUserRec.SerialNb.Length != 0))
+      {
+        MessageBox.Show("You cannot change the quantity of a serialised item", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+        return;
+      }
+
       DoFormState(FormStates.AskQuantity);
     }
 
@@ -661,13 +667,8 @@ namespace StockLinkCE
     {
       if (e.KeyCode == System.Windows.Forms.Keys.F1)
       {
-        if ((EnqPLUFile.CurrPLURec.Serialised == true) || (EnqUserFile.CurrUserRec.SerialNb.Length != 0))
-        {
-          MessageBox.Show("You cannot change the quantity of a serialised item", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-          return;
-        }
-
-        DoFormState(FormStates.AskQuantity);
+        if (BtnChangeQty.Visible == true)
+          BtnChangeQty_Click(sender, e);
       }
       else
         if (e.KeyCode == System.Windows.Forms.Keys.F2)

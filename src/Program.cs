@@ -15,6 +15,10 @@ namespace StockLinkCE
             {
                 Application.Run(new FormOptions("StockLinkCE"));
             }
+            else if (args.Length > 0 && !Enum.IsDefined(typeof(Defines.Func), args[0]))
+            {
+                MessageBox.Show("Unknown function " + args[0], "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
             else
             {
                 Defines.Func TheFunc = Defines.Func.StocktakeP;

@@ -71,21 +71,46 @@ namespace StockLinkCE.Tests
                 UserFile User = new UserFile(@"\Backup\BLData\StockLink_Count1_T.txt");
                 Assert.True(User.Open());
                 User.CreateNewRecord(1, "111", "A-1", "", false, 1);
+                User.CreateNewRecord(1, "222", "B-2", "SN1", true, 1);
                 User.CreateNewRecord(1, "222", "B-1", "", false, 2);
 
                 FormEnquiry Enquiry = new FormEnquiry(Defines.Func.StocktakeP, PLU, User, new BLCommon.BLLaserScanner(), Params.CurrParamsRec);
-                Enquiry.Show();
-                Application.DoEvents();
+                try
+                {
+                    Enquiry.Show();
+                    Application.DoEvents();
 
-                Assert.Equal("2/2", TestFolder.Find<Label>(Enquiry, "labelRecCount").Text);
-                Assert.Equal("Bravo one", TestFolder.Find<Label>(Enquiry, "labelDesc").Text);
-                Assert.Equal("Location", TestFolder.Find<Label>(Enquiry, "labelUserFieldname1").Text);
+                    Assert.Equal("3/3", TestFolder.Find<Label>(Enquiry, "labelRecCount").Text);
+                    Assert.Equal("Bravo one", TestFolder.Find<Label>(Enquiry, "labelDesc").Text);
+                    Assert.Equal("Location", TestFolder.Find<Label>(Enquiry, "labelUserFieldname1").Text);
 
-                // F1, a new quantity, Enter
-                TestFolder.Call(Enquiry, "FormEnquiry_KeyDown", new KeyEventArgs(Keys.F1));
-                TestFolder.Find<TextBox>(Enquiry, "textBoxQty").Text = "7";
-                TestFolder.Call(Enquiry, "textBoxQty_KeyDown", new KeyEventArgs(Keys.Return));
-                Enquiry.Close();
+                    // F1, a new quantity, Enter
+                    TestFolder.Call(Enquiry, "FormEnquiry_KeyDown", new KeyEventArgs(Keys.F1));
+                    TestFolder.Find<TextBox>(Enquiry, "textBoxQty").Text = "7";
+                    TestFolder.Call(Enquiry, "textBoxQty_KeyDown", new KeyEventArgs(Keys.Return));
+
+                    // the quantity of a serialised item can't be changed, from the button as from F1
+                    TestFolder.Call(Enquiry, "FormEnquiry_KeyDown", new KeyEventArgs(Keys.Up));
+                    Assert.Equal("Bravo two", TestFolder.Find<Label>(Enquiry, "labelDesc").Text);
+                    using (TestFolder.AnswerMessageBoxes())
+                    {
+                        TestFolder.Call(Enquiry, "BtnChangeQty_Click", EventArgs.Empty);
+                    }
+                    Assert.False(TestFolder.Find<TextBox>(Enquiry, "textBoxQty").Visible);
+
+                    // nor after a barcode that has not been scanned
+                    TestFolder.Find<TextBox>(Enquiry, "textBoxBarcode").Text = "444";
+                    using (TestFolder.AnswerMessageBoxes())
+                    {
+                        TestFolder.Call(Enquiry, "textBoxBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+                    }
+                    TestFolder.Call(Enquiry, "FormEnquiry_KeyDown", new KeyEventArgs(Keys.F1));
+                    Assert.False(TestFolder.Find<TextBox>(Enquiry, "textBoxQty").Visible);
+                }
+                finally
+                {
+                    Enquiry.Close();
+                }
 
                 Assert.True(User.ReadLastRecord());
                 Assert.Equal(7, User.CurrUserRec.Quantity);
@@ -115,6 +140,15 @@ namespace StockLinkCE.Tests
                 TestFolder.Find<CheckBox>(Options, "checkBoxPromptForQty").Checked = false;
                 TestFolder.Find<CheckBox>(Options, "checkBoxEnableSecondarySearch").Checked = true;
                 TestFolder.Find<RadioButton>(Options, "radioButtonItemCode").Checked = true;
+
+                // an invalid PDT number is refused: the screen stays and reports no OK
+                TestFolder.Find<TextBox>(Options, "textBoxScannerNb").Text = "x";
+                using (TestFolder.AnswerMessageBoxes())
+                {
+                    TestFolder.Find<Button>(Options, "BtnOk").PerformClick();
+                }
+                Assert.Equal(DialogResult.None, Options.DialogResult);
+
                 TestFolder.Find<TextBox>(Options, "textBoxScannerNb").Text = "7";
                 SearchField.SelectedIndex = 2;
                 TestFolder.Find<Button>(Options, "BtnOk").PerformClick();
@@ -128,6 +162,20 @@ namespace StockLinkCE.Tests
                 Assert.Equal(7, PLU.PDTNumber);
                 Assert.Equal(2, PLU.SecondarySearchField);
                 Assert.True(PLU.SerNumsIfFlagged);
+                PLU.Close();
+
+                // without the parameters file the list is empty: Options opens, saves, and keeps the search field
+                File.Delete(TestFolder.ParamsFilename);
+                Options = new FormOptions("StockLinkCE");
+                using (TestFolder.AnswerMessageBoxes())
+                {
+                    Options.Show();
+                    Application.DoEvents();
+                }
+                TestFolder.Find<Button>(Options, "BtnOk").PerformClick();
+
+                Assert.True(PLU.Open());
+                Assert.Equal(2, PLU.SecondarySearchField);
                 PLU.Close();
             }
         }

@@ -130,6 +130,15 @@ namespace StockLinkCE.Tests
                 string Deleted = File.ReadAllText("user.txt");
                 Assert.Equal(149, Deleted.Length);
                 Assert.Equal(Record.Substring(130), Deleted.Substring(130));
+
+                // fields longer than their widths are cut to them: the record keeps its layout
+                User = new UserFile("user.txt");
+                Assert.True(User.Open());
+                User.CreateNewRecord(1, new string('9', 40), "B-1", new string('S', 40), true, 3);
+                User.Close();
+                string Long = File.ReadAllText("user.txt").Substring(149);
+                Assert.StartsWith(" 1|" + new string('9', 30) + "|", Long);
+                Assert.Matches(@"\|" + new string('S', 30) + @"\|Y\|      3\.000\|\d\d/\d\d/\d\d \d\d:\d\d:\d\d\r\n$", Long);
             }
         }
 

@@ -53,6 +53,22 @@ namespace StockLinkCE.Tests
             return (T)TheForm.Controls.Find(Name, true)[0];
         }
 
+        // closes each message box as it opens, as the user would; dispose to stop
+        public static IDisposable AnswerMessageBoxes()
+        {
+            Timer Answer = new Timer();
+            Answer.Interval = 50;
+            Answer.Tick += delegate (object sender, EventArgs e)
+            {
+                foreach (Form Open in Application.OpenForms)
+                {
+                    if (Open.GetType().Name == "MessageBoxForm") { Open.Close(); return; }
+                }
+            };
+            Answer.Start();
+            return Answer;
+        }
+
         public void Dispose()
         {
             Environment.CurrentDirectory = OldFolder;

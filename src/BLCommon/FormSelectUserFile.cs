@@ -55,7 +55,8 @@ namespace BLCommon
         {
             string Identifier = textBoxIdentifier.Text.Trim();
 
-            if (Identifier.Length == 0)
+            // the identifier is part of a filename in \Backup\BLData: no folders //
+            if (Identifier.Length == 0 || Identifier.IndexOfAny(new char[] { '\\', '/' }) >= 0)
             {
                 MessageBox.Show("Enter or scan an identifier", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 textBoxIdentifier.Focus();

@@ -182,6 +182,11 @@ namespace SalesOrdersCE
             {
                 QuantString = String.Format("{0,11:f3}", CurrUserRec.Quantity);
                 if (QuantString.Length > QUANTLEN) { QuantString = "9999999.999"; }   // shouldn't happen hopefully //
+
+                // the format widths are minimums: cut longer fields so the record keeps its length //
+                if (CurrUserRec.Barcode.Length > BARCODELEN) { CurrUserRec.Barcode = CurrUserRec.Barcode.Substring(0, BARCODELEN); }
+                if (CurrUserRec.ItemCode.Length > ITEMCODELEN) { CurrUserRec.ItemCode = CurrUserRec.ItemCode.Substring(0, ITEMCODELEN); }
+                if (CurrUserRec.SerialNb.Length > SERNUMLEN) { CurrUserRec.SerialNb = CurrUserRec.SerialNb.Substring(0, SERNUMLEN); }
             }
             catch
             {

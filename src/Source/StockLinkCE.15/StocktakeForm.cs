@@ -272,7 +272,10 @@ namespace StockLinkCE
                         "\r\n" +
                         "Are you sure this is what you want?");
 
-                if (frm.ShowDialog() == DialogResult.No)
+                DialogResult Answer = frm.ShowDialog();
+                frm.Dispose();
+
+                if (Answer == DialogResult.No)
                 {
                     ItemUserFile.Close();
                     ParametersFile.Close();
@@ -454,7 +457,7 @@ namespace StockLinkCE
                     labelUserFieldname7.Text = ParametersFile.CurrParamsRec.UserFieldName7;
                     labelUserFieldname8.Text = ParametersFile.CurrParamsRec.UserFieldName8;
 
-                    labelTitle.Text = Identifier;
+                    DoTitle();
                     ClearItemDetails();
                     
                     ScreenNb = 1;
@@ -859,14 +862,20 @@ namespace StockLinkCE
         {
             BLCommon.FormQuestion frm1 = new BLCommon.FormQuestion("This will delete all the items scanned for this " + Defines.GetFuncNameByFunc(TheFunc) + ". Are you sure?");
 
-            if (frm1.ShowDialog() == DialogResult.Yes)
+            DialogResult Answer1 = frm1.ShowDialog();
+            frm1.Dispose();
+
+            if (Answer1 == DialogResult.Yes)
             {
                 BLCommon.FormQuestion frm2 = new BLCommon.FormQuestion(
                                                         "\r\n" +
                                                         "\r\n" +
                                                         "Are you really sure?");
  
-                if (frm2.ShowDialog() == DialogResult.Yes)
+                DialogResult Answer2 = frm2.ShowDialog();
+                frm2.Dispose();
+
+                if (Answer2 == DialogResult.Yes)
                 {
                     ItemUserFile.Close();
                     ItemUserFile.Delete();
@@ -1044,7 +1053,7 @@ namespace StockLinkCE
 
 		private void textBoxSerNb_LostFocus(object sender, System.EventArgs e)
 		{
-			BarcodeScanner.Enable();
+			BarcodeScanner.Disable();
 		}
 
 		private void buttonDeleteLast_Click(object sender, System.EventArgs e)

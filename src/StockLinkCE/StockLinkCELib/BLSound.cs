@@ -16,8 +16,10 @@ namespace StockLinkCE
 
         public void Play()
         {
-            SoundPlayer Player = new SoundPlayer(SoundFilename);
-            Player.Play();
+            using (SoundPlayer Player = new SoundPlayer(SoundFilename))
+            {
+                Player.Play();
+            }
         }
     }
 }

@@ -102,7 +102,10 @@ namespace StockLinkCE
             radioButtonBoth.Checked = aXMLIniFile.GetSetting("General", "TotalsByBoth", false);
             checkBoxStripLeadingZeros.Checked = aXMLIniFile.GetSetting("General", "StripLeadingZeros", false);
             checkBoxEnableSecondarySearch.Checked = aXMLIniFile.GetSetting("General", "EnableSecondarySearch", false);
-            comboBoxSearchField.SelectedIndex = aXMLIniFile.GetSetting("General", "SecondarySearchField", 0);
+            if (comboBoxSearchField.Items.Count > 0)
+            {   // the list is empty without the parameters file //
+                comboBoxSearchField.SelectedIndex = aXMLIniFile.GetSetting("General", "SecondarySearchField", 0);
+            }
             textBoxScannerNb.Text = Convert.ToString(aXMLIniFile.GetSetting("General", "ScannerNum", 1));
             textBoxScannerNb.SelectAll();
             EnableDisableCBoxes();
@@ -140,7 +143,10 @@ namespace StockLinkCE
             aXMLIniFile.SaveSetting("General", "TotalsByBoth", radioButtonBoth.Checked);
             aXMLIniFile.SaveSetting("General", "StripLeadingZeros", checkBoxStripLeadingZeros.Checked);
             aXMLIniFile.SaveSetting("General", "EnableSecondarySearch", checkBoxEnableSecondarySearch.Checked);
-            aXMLIniFile.SaveSetting("General", "SecondarySearchField", comboBoxSearchField.SelectedIndex);
+            if (comboBoxSearchField.SelectedIndex >= 0)
+            {
+                aXMLIniFile.SaveSetting("General", "SecondarySearchField", comboBoxSearchField.SelectedIndex);
+            }
 
             return true;
         }
@@ -301,7 +307,7 @@ namespace StockLinkCE
             // 
             // BtnOk
             // 
-            this.BtnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.BtnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.BtnOk.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
             this.BtnOk.Location = new Point(128, 285);
             this.BtnOk.Name = "BtnOk";
