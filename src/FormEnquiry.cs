@@ -567,7 +567,7 @@ namespace StockLinkCE
 
     private void textBoxBarcode_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (e.KeyChar == (char)Convert.ToInt32(Keys.Enter))
+      if (e.KeyChar == (char)Keys.Enter)
         e.Handled = true;
     }
 
@@ -575,7 +575,7 @@ namespace StockLinkCE
 
     private void textBoxQty_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if ((e.KeyChar == (char)Convert.ToInt32(Keys.Enter)) || (e.KeyChar == (char)Convert.ToInt32(Keys.Escape)))
+      if ((e.KeyChar == (char)Keys.Enter) || (e.KeyChar == (char)Keys.Escape))
         e.Handled = true;
     }
 

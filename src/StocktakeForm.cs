@@ -124,7 +124,7 @@ namespace StockLinkCE
 
                 case Defines.Func.Labels:
                     labelTitle.Text = "Labels " + Identifier;
-                    this.BackColor = Color.PowderBlue;;
+                    this.BackColor = Color.PowderBlue;
                     ItemPLUFile.SerNumsIfFlagged = false;
                     ItemPLUFile.SerNumsAlways = false;
                     ItemPLUFile.SerNumsNever = true;
@@ -1194,7 +1194,7 @@ namespace StockLinkCE
             this.kbdStatusLabel1.Location = new Point(179, 3);
             this.kbdStatusLabel1.Name = "kbdStatusLabel1";
             this.kbdStatusLabel1.Size = new Size(36, 17);
-            this.kbdStatusLabel1.TerminalType = default(KBDStatusLabelLib.TerminalTypes);
+            this.kbdStatusLabel1.TerminalType = KBDStatusLabelLib.TerminalTypes.tt_Unknown;
             this.kbdStatusLabel1.Text = " xxx";
             this.kbdStatusLabel1.TimerIntervalMS = 300;
             // 

@@ -103,7 +103,7 @@ namespace SalesOrdersCE
                     UserRecStr = ASCII.GetString(rBuff, 0, USERRECLEN);
 
                     // see ItemFile for the matching Delphi Data Structures //
-                    String[] Fields = UserRecStr.Split(new char[] { '|', '|', '|', '|', '|', '|' });
+                    String[] Fields = UserRecStr.Split('|');
 
                     CurrUserRec.PDTNumber = Convert.ToInt32(Fields[0].Trim());
                     CurrUserRec.Barcode = Fields[1].Trim();
