@@ -369,21 +369,16 @@ public class DeviceSpecific
 
     public static void  WarmBoot()
     {
-        Device d = new Device();
-
         Device.Reset(Device.BootType.WARM_REBOOT);
     }
 
     public static void ColdBoot()
     {
-        Device d = new Device();
-
         Device.Reset(Device.BootType.COLD_REBOOT);
     }
 
     public static void CleanBoot()
     {
-        Device d = new Device();
         Device.Reset(Device.BootType.CLEAN_REBOOT);
     }
 

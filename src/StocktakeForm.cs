@@ -592,7 +592,7 @@ namespace StockLinkCE
             {
                 if (ItemPLUFile.SaveIfNOF == false)
                 {
-                    DialogResult Result = MessageBox.Show(
+                    MessageBox.Show(
                                     "Item not on file" + "\n\n" +
                                     BarcodeStr,
                                     "Error",
@@ -882,7 +882,7 @@ namespace StockLinkCE
 
                     if (ItemUserFile.Open() == false)
                     {   // An error
-                       DialogResult Result = MessageBox.Show(
+                       MessageBox.Show(
                                                     "Failed to Reopen File",
                                                     "Error",
                                                     MessageBoxButtons.OK, 
@@ -902,7 +902,7 @@ namespace StockLinkCE
         {
             if (ItemUserFile.RecordCount == 0)
             {
-                DialogResult Result = MessageBox.Show(
+                MessageBox.Show(
                                             "No items have been scanned",
                                             "Error",
                                             MessageBoxButtons.OK, 
